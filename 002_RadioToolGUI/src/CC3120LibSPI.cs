@@ -147,6 +147,21 @@ namespace RadioToolGUI
         }
     }
 
+    /// <summary>
+    /// errorCode starts at -1, so a result that GetStats never filled in reads as a failure.
+    /// </summary>
+    internal class RxStopResult
+    {
+        internal Int32 errorCode;
+        internal SlGetRxStatResponse_t RxStats;
+
+        internal RxStopResult()
+        {
+            RxStats = new SlGetRxStatResponse_t();
+            errorCode = -1;
+        }
+    }
+
     internal class ChannelData
     {
         private string m_Name;

@@ -48,20 +48,6 @@ namespace RadioToolGUI
                 this.duration = duration;
             }
         }
-        /// <summary>
-        /// errorCode starts at -1, so a result that GetStats never filled in reads as a failure.
-        /// </summary>
-        private class RxStopResult
-        {
-            internal Int32 errorCode;
-            internal SlGetRxStatResponse_t RxStats;
-
-            internal RxStopResult()
-            {
-                RxStats = new SlGetRxStatResponse_t();
-                errorCode = -1;
-            }
-        }
         #endregion
 
         #region Initialization

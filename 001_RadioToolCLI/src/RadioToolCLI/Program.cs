@@ -488,10 +488,6 @@ namespace RadioToolCLI
 
         }
 
-        /// <summary>
-        /// The option list is wrapped to one column less than the console width, so the lines are
-        /// not broken at the edge.
-        /// </summary>
         static void ShowHelp(OptionSet p)
         {
 
@@ -499,7 +495,7 @@ namespace RadioToolCLI
             Console.WriteLine("       RadioToolCLI [-h|--help] [-i|--info]");
             Console.WriteLine();
             Console.WriteLine("Options:");
-            p.WriteOptionDescriptions(Console.Out, Console.WindowWidth - 1);
+            p.WriteOptionDescriptions(Console.Out);
             Console.WriteLine();
 
             Console.WriteLine("Please contact Northwind Radio for any question with regards to this program.");
@@ -514,7 +510,7 @@ namespace RadioToolCLI
             DLLInfo dllInfo = GlobalReference.CheckDLLFile();
 
             Console.WriteLine("RadioToolCLI  version:\t" + GlobalReference.GetAssemblyVersion());
-            Console.WriteLine("CC3120LibSPI  version:\t" + dllInfo.Lib3120SPIVersion);
+            Console.WriteLine("CC3120LibSPI  version:\t" + dllInfo.Lib3120Version);
             Console.WriteLine("CC3120LibUART version:\t" + dllInfo.Lib3120UARTVersion);
             Console.WriteLine("CC3220Lib     version:\t" + dllInfo.Lib3220Version);
         }
