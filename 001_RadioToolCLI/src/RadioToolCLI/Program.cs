@@ -159,7 +159,7 @@ namespace RadioToolCLI
             p.Add<UInt32>("g|delay=", $"TX delay in between packets in milliseconds. Packetized TX only. Range:[{MIN_DELAY}, 1,000,000]. Default: {DEFAULT_DELAY}", v => delay = v);
             p.Add<UInt32>("n|amount=", $"TX maximum number of packets. Continuous & Packetized only. Range:[{MIN_AMOUNT}, 1,000,000]. 0 for infinite amount. Default: {DEFAULT_AMOUNT}", v => amount = v);
             p.Add("o|cca_override", "TX CCA override enable. Default: non-overriding.", v => cca_override = v != null);
-            p.Add("s|cca_threshold=", $"TX CCA threshold value. The channel is considered as occupied when signal strength is above this setting. Default: {(int)DEFAULT_CCA_THRESHOLD} (MED, -68dBm)\n0: MIN (-88dBm)1: LOW (-78dBm)2: DEFAULT (-68dBm)3: MED (-58dBm)4: HIGH (-48dBm)5: MAX (-38dBm)", v => cca_override = v != null);
+            p.Add<RadioCCAThreshold_e>("s|cca_threshold=", $"TX CCA threshold value. The channel is considered as occupied when signal strength is above this setting. Default: {(int)DEFAULT_CCA_THRESHOLD} (MED, -68dBm)\n0: MIN (-88dBm)1: LOW (-78dBm)2: DEFAULT (-68dBm)3: MED (-58dBm)4: HIGH (-48dBm)5: MAX (-38dBm)", v => cca_threshold = v);
             p.Add("a|dest_mac=", "TX destination {MAC} address WITHOUT colons. For example, if the MAC address is 01:23:45:67:89:AB, enter 0123456789AB instead. Case insensitive. Default: 01:23:45:67:89:AB", v => dest_mac = v);
             p.Add("k|enable_acks", "TX ACKs enabling. Default: disabled.", v => enable_acks = v != null);
             p.Add("\nRX (Reception):");
@@ -351,8 +351,8 @@ namespace RadioToolCLI
             RateIndex_e mModulation = modulation;
             RadioPreamble_e mPreamble = (RadioPreamble_e)preamble;
             RadioDataPattern_e mPattern = pattern;
-            UInt32 mAmount = 0;
-            UInt32 mDelay = 0;
+            UInt32 mAmount = amount;
+            UInt32 mDelay = delay;
             byte mCca_override = Convert.ToByte(cca_override);
             byte mEnable_acks = Convert.ToByte(enable_acks);
             byte[] mDest_mac = new byte[6];
@@ -404,7 +404,7 @@ namespace RadioToolCLI
                 if (mTestingType.TestingTX)
                 {
                     TxArgPack tpk = new TxArgPack(mTx_type, mPower, mChannel, mModulation, mPreamble, mPattern, (ushort)packet_size, 
-                                                  mAmount, mDelay, mCca_override, cca_threshold, mEnable_acks, mDest_mac);
+                                                  mDelay, mAmount, mCca_override, cca_threshold, mEnable_acks, mDest_mac);
                     // The completion handler signals this event. Main waits on it so that any TX
                     // error line is printed before "TX Finished".
                     doneEvent = new AutoResetEvent(false);
