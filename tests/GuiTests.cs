@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using RadioToolGUI;
 using Xunit;
 
@@ -142,6 +143,57 @@ namespace RadioTool.Tests
                 Assert.Equal("0", Gui.Text(rx, "m_txtValidPackets"));
                 Assert.Equal("0", Gui.Text(rx, "m_txtAvgRSSIMgMnt"));
                 Assert.All(Texts(rx, RssiBoxes.Concat(RateBoxes).ToArray()), t => Assert.Equal("0", t));
+            });
+        }
+        /// <summary>Clicks a Show Graph button and returns the window it opened with its chart.</summary>
+        static Chart ShowGraph(Control rx, string button, out Form window)
+        {
+            Gui.Get<Button>(rx, button).PerformClick();
+            window = Application.OpenForms.Cast<Form>().Last();
+            Application.DoEvents();
+            return window.Controls.OfType<Chart>().Single();
+        }
+
+        [Fact]
+        public void GraphButtonsShowTheRunsHistograms()
+        {
+            Gui.Run(form =>
+            {
+                Control rx = StartRx(form, 1);
+                Gui.PumpUntil(() => Status(form, "m_lblTestingStatus") == "Testing: Idle");
+
+                Chart rssi = ShowGraph(rx, "m_btnShowRssiGraph", out Form window);
+                Assert.IsType<frmRssiGraph>(window);
+                Assert.Equal("RSSI Histogram (Percentage)", window.Text);
+                Assert.Equal("Percentage (%)", rssi.ChartAreas[0].AxisY.Title);
+                Assert.Equal(new[] { "> -48dBm", "-48dBm to -55dBm", "-56dBm to -63dBm", "-64dBm to -71dBm", "-72dBm to -79dBm", "< -79dBm" },
+                    rssi.Series[0].Points.Select(p => p.AxisLabel));
+                Assert.Equal(new double[] { 20, 20, 20, 20, 0, 20 }, rssi.Series[0].Points.Select(p => p.YValues[0]));
+                window.Close();
+
+                Gui.Get<RadioButton>(rx, "m_rdoRSSIAmount").Checked = true;
+                rssi = ShowGraph(rx, "m_btnShowRssiGraph", out window);
+                Assert.Equal("RSSI Histogram (Packet Amount)", window.Text);
+                Assert.Equal("Packet Amount", rssi.ChartAreas[0].AxisY.Title);
+                Assert.Equal(new double[] { 1, 1, 1, 1, 0, 1 }, rssi.Series[0].Points.Select(p => p.YValues[0]));
+                window.Close();
+
+                Chart rate = ShowGraph(rx, "m_btnShowRateGraph", out window);
+                Assert.IsType<frmRateGraph>(window);
+                Assert.Equal("Rate Histogram (Percentage)", window.Text);
+                Assert.Equal(20, rate.Series[0].Points.Count);
+                Assert.Equal("6Mbps", rate.Series[0].Points[4].AxisLabel);
+                Assert.Equal("MCS 7", rate.Series[0].Points[19].AxisLabel);
+                Assert.Equal(new double[] { 20, 20, 0, 0, 20 }, rate.Series[0].Points.Take(5).Select(p => p.YValues[0]));
+                window.Close();
+
+                Gui.Get<RadioButton>(rx, "m_rdoRateAmount").Checked = true;
+                rate = ShowGraph(rx, "m_btnShowRateGraph", out window);
+                Assert.Equal("Rate Histogram (Packet Amount)", window.Text);
+                Assert.Equal("Packet Amount", rate.ChartAreas[0].AxisY.Title);
+                Assert.Equal(5, rate.Series[0].Points.Sum(p => p.YValues[0]));
+                Assert.Equal(1, rate.Series[0].Points[12].YValues[0]);
+                window.Close();
             });
         }
     }

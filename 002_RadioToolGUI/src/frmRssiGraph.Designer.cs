@@ -43,7 +43,7 @@ namespace RadioToolGUI
             series1.MarkerSize = 2;
             series1.Name = "SeriesRssi";
             this.m_chtRssi.Series.Add(series1);
-            this.m_chtRssi.Size = new System.Drawing.Size(560, 386);
+            this.m_chtRssi.Size = new System.Drawing.Size(801, 386);
             this.m_chtRssi.TabIndex = 1;
             this.m_chtRssi.Text = "chart1";
             // 
@@ -51,9 +51,9 @@ namespace RadioToolGUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(584, 410);
+            this.ClientSize = new System.Drawing.Size(825, 410);
             this.Controls.Add(this.m_chtRssi);
-            this.MinimumSize = new System.Drawing.Size(600, 448);
+            this.MinimumSize = new System.Drawing.Size(841, 448);
             this.Name = "frmRssiGraph";
             this.Text = "RSSI Histogram";
             ((System.ComponentModel.ISupportInitialize)(this.m_chtRssi)).EndInit();
