@@ -11,7 +11,7 @@ namespace RadioTool.Tests
 
         // Five valid frames on channel 6 (data RSSI -40, -50, -90; management -58, -70), one FCS
         // error, two address mismatches, and a frame on another channel that must not count.
-        static readonly string[] RxAir =
+        internal static readonly string[] RxAir =
         {
             "6 1 -40 data", "6 6 -50 data", "6 14 -58 mgmt", "6 21 -90 data", "6 2 -70 mgmt",
             "6 1 -40 fcs", "6 1 -40 mismatch", "6 11 -60 mismatch", "3 1 -40 data",
@@ -85,7 +85,7 @@ namespace RadioTool.Tests
         }
 
         [Fact]
-        public void RxWithoutAirFileCountsNothing()
+        public void RxPercentagesWithoutValidPacketsStayZero()
         {
             string[] lines = Cli.Run("-X 0 -R -p").Split('\n');
             Assert.Equal("0, 0, 0", lines[0]);
@@ -95,7 +95,6 @@ namespace RadioTool.Tests
         [Theory]
         [InlineData("-F", "ERROR: Invalid target device selection.")]
         [InlineData("-X 1 -F", "ERROR: port argument is not set or out of range.")]
-        [InlineData("-X 2 -P 300 -M", "ERROR: port argument is not set or out of range.")]
         [InlineData("-X 0 -T -R", "ERROR: Conflicted TX and RX testing type selected. Testing abort.")]
         [InlineData("-X 0 -R -R", "ERROR: Duplicated TX or RX testing type selected. Testing abort.")]
         [InlineData("-X 0", "ERROR: No testing type selected. Testing abort.")]

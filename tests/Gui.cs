@@ -5,6 +5,11 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using RadioToolGUI;
+using Xunit;
+
+// The GUI tests open the X display and set RADIO_AIR in this process; neither may race with the
+// CLI tests starting processes, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace RadioTool.Tests
 {

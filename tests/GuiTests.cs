@@ -9,14 +9,6 @@ namespace RadioTool.Tests
 {
     public class GuiTests
     {
-        // The same frames as the CLI tests use: five valid on channel 6, one FCS error, two
-        // address mismatches, one on another channel.
-        static readonly string[] RxAir =
-        {
-            "6 1 -40 data", "6 6 -50 data", "6 14 -58 mgmt", "6 21 -90 data", "6 2 -70 mgmt",
-            "6 1 -40 fcs", "6 1 -40 mismatch", "6 11 -60 mismatch", "3 1 -40 data",
-        };
-
         static readonly string[] RssiBoxes = { "m_txtRSSI0", "m_txtRSSI1", "m_txtRSSI2", "m_txtRSSI3", "m_txtRSSI4", "m_txtRSSI5" };
         static readonly string[] RateBoxes =
         {
@@ -38,7 +30,7 @@ namespace RadioTool.Tests
         /// <summary>Connects, then runs Rx on channel 6 for the given duration over a fresh air file.</summary>
         static Control StartRx(frmMain form, int duration)
         {
-            Environment.SetEnvironmentVariable("RADIO_AIR", Cli.Air(RxAir));
+            Environment.SetEnvironmentVariable("RADIO_AIR", Cli.Air(CliTests.RxAir));
             Connect(form);
             Control rx = Gui.Get<Control>(form, "m_RxTab");
             Gui.Get<ComboBox>(rx, "m_cboChannel").SelectedIndex = 5;
