@@ -14,8 +14,8 @@ using Xunit;
 namespace RadioTool.Tests
 {
     /// <summary>
-    /// Runs a test against a shown frmMain on a UI thread of its own, and pumps its message loop
-    /// while the workers run.
+    /// Runs a test against a shown frmMain on the one UI thread that all GUI tests share, and
+    /// pumps its message loop while the workers run.
     /// </summary>
     static class Gui
     {
