@@ -53,8 +53,17 @@ namespace RadioTool.Tests
                 Control connect = Gui.Get<Control>(form, "m_ConnectTab");
                 Button rxStart = Gui.Get<Button>(Gui.Get<Control>(form, "m_RxTab"), "m_btnStartRx");
                 Assert.False(rxStart.Enabled);
+                // Disconnect can't be clicked before the version fetch after connecting is done.
+                Button button = Gui.Get<Button>(connect, "m_btnConnect");
+                string enabledAt = null;
+                button.EnabledChanged += (s, e) =>
+                {
+                    if (button.Enabled && enabledAt == null)
+                        enabledAt = Status(form, "m_lblTestingStatus");
+                };
 
                 Connect(form);
+                Assert.Equal("Testing: Idle", enabledAt);
                 Assert.Equal("0x00 (CC3120R)", Gui.Text(form, "m_lblChipIdValue"));
                 Assert.Equal("0x2211", Gui.Text(form, "m_lblRomVerValue"));
                 Assert.Equal("4.0.0.0.31.3.7.0.1.2.2.0.6", Gui.Text(form, "m_lblFwVerValue"));

@@ -185,7 +185,8 @@ namespace RadioToolGUI
             // editable.
             if ((int)e.Result == 0)
             {
-                m_btnConnect.Enabled = true;
+                // The button stays disabled until the version fetch below has completed.
+                m_btnConnect.Enabled = false;
                 m_btnConnect.Text = "Disconnect";
                 GlobalReference.WriteConsole("Connected");
                 m_MainForm.updateConnectionStatus("Connected");
@@ -284,7 +285,7 @@ namespace RadioToolGUI
             if (!GlobalReference.isDeviceConnected())
             {
                 // Stop background firmware download before launching a new thread
-                if (frmMain.RadioToolThread != null && !frmMain.RadioToolThread.IsBusy)
+                if (frmMain.RadioToolThread != null && frmMain.RadioToolThread.IsBusy)
                     frmMain.RadioToolThread.CancelAsync();
 
                 // Parse Settings - Variable from inside the connect button's main thread
