@@ -201,8 +201,9 @@ namespace RadioToolGUI
             if (retVal == 0)
             {
                 // This is a named mutex, so every instance created with this name refers to the
-                // same system-wide object. A new handle is made on each successful start.
-                m_getStatsMutex = new Mutex(false, "m_getStatsMutex");
+                // same system-wide object. Its handle is made on the first successful start and
+                // kept for later runs.
+                m_getStatsMutex = m_getStatsMutex ?? new Mutex(false, "m_getStatsMutex");
             }
             else
             {

@@ -355,6 +355,8 @@ namespace RadioToolGUI
         {
             // Only a successful start enables Get Statistics again; iFinalCleanUp does not.
             m_btnGetStats.Enabled = false;
+            // A second stop can't be started; iFinalCleanUp enables the button again.
+            m_btnStartRx.Enabled = false;
             // Must be set before RunWorkerAsync, because t_StopRx_DoWork reads it on the worker
             // thread to decide whether to call StopRX.
             m_StoppinRx = true;
