@@ -396,8 +396,7 @@ namespace RadioToolCLI
                 }
                 else if (mTestingType.TestingRX)
                 {
-                    // Currently nothing to validate
-                    
+                    CheckNumberField(report_period, "report_period", (int)MIN_REPORT_PERIOD, (int)MAX_REPORT_PERIOD);
                 }
 
                 // Do RX/TX test
@@ -572,6 +571,11 @@ namespace RadioToolCLI
         {
             RxStopResult rxResult = new RxStopResult();
             rxResult.errorCode = GlobalReference.GetStats(rxResult.RxStats);
+            if (rxResult.errorCode != 0)
+            {
+                Console.WriteLine($"ERROR: Cannot get RX statistics. Code: {rxResult.errorCode}");
+                return;
+            }
             Console.WriteLine("{0}, {1}, {2}", rxResult.RxStats.ReceivedValidPacketsNumber, rxResult.RxStats.ReceivedFcsErrorPacketsNumber, rxResult.RxStats.ReceivedAddressMismatchPacketsNumber);
             Console.WriteLine("{0}, {1}", rxResult.RxStats.AvarageMgMntRssi, rxResult.RxStats.AvarageDataCtrlRssi);
             if (report_percent)
