@@ -6,9 +6,9 @@ namespace RadioToolCLI
     /// </summary>
     enum Product
     {  
-        CC3120SPI =  (byte)0,
-        CC3120UART = (byte)1,
-        CC3220 = (byte)2,
+        CC3120SPI =  0,
+        CC3120UART = 1,
+        CC3220 = 2,
 
     }
 

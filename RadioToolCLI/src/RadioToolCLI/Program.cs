@@ -40,7 +40,7 @@ namespace RadioToolCLI
         private const RateIndex_e MAX_MODULATION = RateIndex_e.RATE_MCS_7;
         private const RateIndex_e DEFAULT_MODULATION = RateIndex_e.RATE_1M;
         private const byte MIN_PREAMBLE = 0;
-        private const byte MAX_PREAMBLE = (byte)1;
+        private const byte MAX_PREAMBLE = 1;
         private const byte DEFAULT_PREAMBLE = 0;
         private const RadioDataPattern_e MIN_PATTERN = RadioDataPattern_e.ALL_0_PATTERN;
         private const RadioDataPattern_e MAX_PATTERN = RadioDataPattern_e.DECREMENTAL_PATTERN;
@@ -152,7 +152,7 @@ namespace RadioToolCLI
             p.Add<RadioTxMode_e>("z|tx_type=", $"TX Testing {{TX_TYPE}}. 1:Continuous, 2:Packetized, 3:CW. 'tone_offset' option can be used if and only if CW is chosen. Range: [{(int)MIN_TX_TYPE}, {(int)MAX_TX_TYPE}]. Default: {(int)DEFAULT_TX_TYPE}.", v => tx_type = v);
             p.Add<sbyte>("w|power=", $"TX {{POWER}} attenuation for Continuous and Packetized testing. 0 being the maximum power and 15 being the minimum power.Range: [{MIN_POWER}, {MAX_POWER}]. Default: {DEFAULT_POWER}", v => power = v);
             p.Add<sbyte>("f|tone_offset=", $"TX {{TONE_OFFSET}} for CW testing only. A value of N means tone at offset N*312.5kHz.\nRange: [{MIN_TONE}, {MAX_TONE}]. Default: {DEFAULT_TONE}", v => tone = v);
-            p.Add<RateIndex_e>("m|rate=|modulation=", $"TX Testing rate (with the corresponding {{MODULATION}}). Range: [{(int)MIN_MODULATION}, 20]. Default: {(int)MIN_MODULATION} (1Mbps DSSS).\n{(int)RateIndex_e.RATE_1M}: 1 Mbps (DSSS)\n{(int)RateIndex_e.RATE_2M}: 2 Mbps (DSSS)\n{(int)RateIndex_e.RATE_5_5M}: 5.5 Mbps (CCK)\n{(int)RateIndex_e.RATE_11M}: 11 Mbps (CCK)\n{(int)5}: NOT SUPPORTED\n{(int)RateIndex_e.RATE_6M}: 6 Mbps (OFDM)\n{(int)RateIndex_e.RATE_9M}: 9 Mbps (OFDM)\n{(int)RateIndex_e.RATE_12M}: 12 Mbps (OFDM)\n{(int)RateIndex_e.RATE_18M}: 18 Mbps (OFDM)\n{(int)RateIndex_e.RATE_24M}: 24 Mbps (OFDM)\n{(int)RateIndex_e.RATE_36M}: 36 Mbps (OFDM)\n{(int)RateIndex_e.RATE_48M}: 48 Mbps (OFDM)\n{(int)RateIndex_e.RATE_54M}: 54 Mbps (OFDM)\n{(int)RateIndex_e.RATE_MCS_0}: MCS 0\n{(int)RateIndex_e.RATE_MCS_1}: MCS 1\n{(int)RateIndex_e.RATE_MCS_2}: MCS 2\n{(int)RateIndex_e.RATE_MCS_3}: MCS 3\n{(int)RateIndex_e.RATE_MCS_4}: MCS 4\n{(int)RateIndex_e.RATE_MCS_5}: MCS 5\n{(int)RateIndex_e.RATE_MCS_6}: MCS 6\n{(int)RateIndex_e.RATE_MCS_7}: MCS 7\n", v => modulation = v);
+            p.Add<RateIndex_e>("m|rate=|modulation=", $"TX Testing rate (with the corresponding {{MODULATION}}). Range: [{(int)MIN_MODULATION}, 20]. Default: {(int)MIN_MODULATION} (1Mbps DSSS).\n{(int)RateIndex_e.RATE_1M}: 1 Mbps (DSSS)\n{(int)RateIndex_e.RATE_2M}: 2 Mbps (DSSS)\n{(int)RateIndex_e.RATE_5_5M}: 5.5 Mbps (CCK)\n{(int)RateIndex_e.RATE_11M}: 11 Mbps (CCK)\n5: NOT SUPPORTED\n{(int)RateIndex_e.RATE_6M}: 6 Mbps (OFDM)\n{(int)RateIndex_e.RATE_9M}: 9 Mbps (OFDM)\n{(int)RateIndex_e.RATE_12M}: 12 Mbps (OFDM)\n{(int)RateIndex_e.RATE_18M}: 18 Mbps (OFDM)\n{(int)RateIndex_e.RATE_24M}: 24 Mbps (OFDM)\n{(int)RateIndex_e.RATE_36M}: 36 Mbps (OFDM)\n{(int)RateIndex_e.RATE_48M}: 48 Mbps (OFDM)\n{(int)RateIndex_e.RATE_54M}: 54 Mbps (OFDM)\n{(int)RateIndex_e.RATE_MCS_0}: MCS 0\n{(int)RateIndex_e.RATE_MCS_1}: MCS 1\n{(int)RateIndex_e.RATE_MCS_2}: MCS 2\n{(int)RateIndex_e.RATE_MCS_3}: MCS 3\n{(int)RateIndex_e.RATE_MCS_4}: MCS 4\n{(int)RateIndex_e.RATE_MCS_5}: MCS 5\n{(int)RateIndex_e.RATE_MCS_6}: MCS 6\n{(int)RateIndex_e.RATE_MCS_7}: MCS 7\n", v => modulation = v);
             p.Add<byte>("e|preamble=", $"TX preamble for 802.11 rates ONLY. Long:{(byte)RadioPreamble_e.LONG_PREAMBLE_MODE}, Short:{(byte)RadioPreamble_e.SHORT_PREAMBLE_MODE}. Default: Long", v => preamble = v);
             p.Add<RadioDataPattern_e>("r|pattern=", $"TX data pattern. See the following for the complete list. Default: {(int)MIN_PATTERN} (All 0)\n{(int)RadioDataPattern_e.ALL_0_PATTERN}: All 0\n{(int)RadioDataPattern_e.ALL_1_PATTERN}: All 1\n{(int)RadioDataPattern_e.INCREMENTAL_PATTERN}: Incremental\n{(int)RadioDataPattern_e.DECREMENTAL_PATTERN}: Decremental\n", v => pattern = v);
             p.Add<UInt16>("l|packet_size=", $"TX Testing packet {{SIZE}}. Range: [{MIN_PACKET_SIZE}, {MAX_PACKET_SIZE}]. Default: {DEFAULT_PACKET_SIZE}\n", v => packet_size = v);
@@ -166,7 +166,7 @@ namespace RadioToolCLI
             // Like -T, a repeated -R is only flagged here. The five output lines described in this
             // help text are the ones reportRx prints.
             p.Add("R|rx", "RX testing and retrieves statistics. The statistics will be shown as:\n1st line: <# valid packets>, <# FCS error packets>, <# address mismatch packets>\n2nd line: <Average RSSI in management frame>, <Average RSSI in other frames>\n3rd line: RSSI historgram. <greater than -48dBm>, <-48dBm to -55dBm>, <-56dBm to -63dBm>, <-64dBm to -71dBm>, <-72dBm to -79dBm>, <less than -79dBm>\n4th line: Rate historgram, lowest to highest. The list order is identical to the rate/modulation option.\n5th line: Timestamps in micro-seconds: Starting time, Stats collecting time, Elapse", v => { if (mTestingType.TestingRX) mTestingType.TestingDUPLICATED = true; mTestingType.TestingRX = true; });
-            p.Add<int>("d|report_period=", $"RX statistics reporting period, every {{N}} seconds. If set to 0, RX statistics will only report at the end.\nRange: [{(int)MIN_REPORT_PERIOD}, {(int)MAX_REPORT_PERIOD}]. Default: {(int)DEFAULT_REPORT_PERIOD}", v => report_period = v);
+            p.Add<int>("d|report_period=", $"RX statistics reporting period, every {{N}} seconds. If set to 0, RX statistics will only report at the end.\nRange: [{MIN_REPORT_PERIOD}, {MAX_REPORT_PERIOD}]. Default: {DEFAULT_REPORT_PERIOD}", v => report_period = v);
             p.Add("p|report_percent", $"Report RX histogram in percentage format. If not set, default is in amount of packets.", v => report_percent = v != null);
 
             // Parse returns the arguments that matched no option. Any such argument is treated as
@@ -194,13 +194,13 @@ namespace RadioToolCLI
 
                 // The comma goes before every item except the first, so "a" and "b" print as "a,
                 // b".
-                Boolean first = false;
+                Boolean afterFirst = false;
                 foreach (string a in extra)
                 {
-                    if (first)
+                    if (afterFirst)
                         Console.Write(", ");
                     Console.Write(a);
-                    first = true;
+                    afterFirst = true;
                 }
                 Console.WriteLine(".");
                 Console.WriteLine("Try `RadioToolCLI --help' for more information.");
@@ -288,8 +288,8 @@ namespace RadioToolCLI
             {
                 try
                 {
-                    CheckNumberField((UInt32)mPort, "port", (UInt32)MIN_COM_PORT, (UInt32)MAX_COM_PORT);
-                    CheckNumberField((UInt32)mBaud, "baud rate", (UInt32)MIN_BAUD_RATE, (UInt32)MAX_BAUD_RATE);
+                    CheckNumberField(mPort, "port", MIN_COM_PORT, MAX_COM_PORT);
+                    CheckNumberField(mBaud, "baud rate", MIN_BAUD_RATE, MAX_BAUD_RATE);
                 }
                 catch (Exception x)
                 {
@@ -346,13 +346,8 @@ namespace RadioToolCLI
             // These casts run before validation. That is harmless because the values are used only
             // after the checks in the try block pass.
             Channel_e mChannel = (Channel_e)channel;
-            RadioTxMode_e mTx_type = tx_type;
             sbyte mPower = power;
-            RateIndex_e mModulation = modulation;
             RadioPreamble_e mPreamble = (RadioPreamble_e)preamble;
-            RadioDataPattern_e mPattern = pattern;
-            UInt32 mAmount = amount;
-            UInt32 mDelay = delay;
             byte mCca_override = Convert.ToByte(cca_override);
             byte mEnable_acks = Convert.ToByte(enable_acks);
             byte[] mDest_mac = new byte[6];
@@ -363,8 +358,8 @@ namespace RadioToolCLI
             try
             {
                 // Validate inputs
-                CheckNumberField((UInt32)duration, "duration", (UInt32)MIN_DURATION, (UInt32)MAX_DURATION);
-                CheckNumberField((UInt32)channel, "channel", MIN_CHANNEL, (uint)MAX_CHANNEL);
+                CheckNumberField(duration, "duration", MIN_DURATION, MAX_DURATION);
+                CheckNumberField(channel, "channel", MIN_CHANNEL, MAX_CHANNEL);
                 if (mTestingType.TestingTX)
                 {
                     CheckNumberField((int)tx_type, "tx_type", (int)MIN_TX_TYPE, (int)MAX_TX_TYPE);
@@ -373,17 +368,17 @@ namespace RadioToolCLI
                     {
                         // In CW mode the tone offset is sent in the power argument, and the -w
                         // value is ignored. The range -25..25 fits the sbyte.
-                        CheckNumberField(tone, "tone_offset", (int)MIN_TONE, (int)MAX_TONE);
+                        CheckNumberField(tone, "tone_offset", MIN_TONE, MAX_TONE);
                         mPower = tone;
                     }
                     else
-                        CheckNumberField(power, "power", (int)MIN_POWER, (int)MAX_POWER);
+                        CheckNumberField(power, "power", MIN_POWER, MAX_POWER);
 
-                    CheckNumberField(packet_size, "packet_size", (int)MIN_PACKET_SIZE, (int)MAX_PACKET_SIZE);
-                    CheckNumberField(preamble, "preamble", (int)MIN_PREAMBLE, (int)MAX_PREAMBLE);
+                    CheckNumberField(packet_size, "packet_size", MIN_PACKET_SIZE, MAX_PACKET_SIZE);
+                    CheckNumberField(preamble, "preamble", MIN_PREAMBLE, MAX_PREAMBLE);
                     CheckNumberField((int)pattern, "pattern", (int)MIN_PATTERN, (int)MAX_PATTERN);
-                    CheckNumberField((UInt32)amount, "amount", (UInt32)MIN_AMOUNT, (UInt32)MAX_AMOUNT);
-                    CheckNumberField((UInt32)delay, "delay", (UInt32)MIN_DELAY, (UInt32)MAX_DELAY);
+                    CheckNumberField(amount, "amount", MIN_AMOUNT, MAX_AMOUNT);
+                    CheckNumberField(delay, "delay", MIN_DELAY, MAX_DELAY);
                     Regex validMacChar = new Regex("^[a-fA-F0-9]*$");
                     // Twelve hex characters make six bytes, so 0123456789AB becomes 01 23 45 67 89
                     // AB.
@@ -402,8 +397,8 @@ namespace RadioToolCLI
                 // Do RX/TX test
                 if (mTestingType.TestingTX)
                 {
-                    TxArgPack tpk = new TxArgPack(mTx_type, mPower, mChannel, mModulation, mPreamble, mPattern, (ushort)packet_size, 
-                                                  mDelay, mAmount, mCca_override, cca_threshold, mEnable_acks, mDest_mac);
+                    TxArgPack tpk = new TxArgPack(tx_type, mPower, mChannel, modulation, mPreamble, pattern, packet_size, 
+                                                  delay, amount, mCca_override, cca_threshold, mEnable_acks, mDest_mac);
                     // The completion handler signals this event. Main waits on it so that any TX
                     // error line is printed before "TX Finished".
                     doneEvent = new AutoResetEvent(false);
@@ -423,7 +418,7 @@ namespace RadioToolCLI
                     Thread.Sleep((int)duration * 1000);
                     // The stop is issued from the main thread once the duration has passed, while
                     // the worker started TX. Main then waits for the worker to complete.
-                    GlobalReference.StopTX(mTx_type);
+                    GlobalReference.StopTX(tx_type);
                     doneEvent.WaitOne();
 
                     Console.WriteLine("TX Finished: SUCCESS");
@@ -605,13 +600,13 @@ namespace RadioToolCLI
             }
             else
             {
-                Console.Write("{0}", (int)rxResult.RxStats.RssiHistogram[0]);
+                Console.Write("{0}", rxResult.RxStats.RssiHistogram[0]);
                 for (int i = 1; i < rxResult.RxStats.RssiHistogram.Length; i++)
                 {
                     Console.Write(", " + rxResult.RxStats.RssiHistogram[i]);
                 }
                 Console.WriteLine();
-                Console.Write("{0}", (int)rxResult.RxStats.RateHistogram[0]);
+                Console.Write("{0}", rxResult.RxStats.RateHistogram[0]);
                 for (int i = 1; i < rxResult.RxStats.RateHistogram.Length; i++)
                 {
                     Console.Write(", " + rxResult.RxStats.RateHistogram[i]);
