@@ -172,11 +172,7 @@ namespace RadioToolGUI
         /// </summary>
         private void t_Connect_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            int ret = -1;
-
-            ret = GlobalReference.ConnectDevice();
-
-            e.Result = ret;
+            e.Result = GlobalReference.ConnectDevice();
         }
 
         private void t_Connect_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -189,7 +185,7 @@ namespace RadioToolGUI
                 m_btnConnect.Enabled = false;
                 m_btnConnect.Text = "Disconnect";
                 GlobalReference.WriteConsole("Connected");
-                m_MainForm.updateConnectionStatus("Connected");
+                m_MainForm.updateConnectionStatus(GlobalReference.CONNECTION_STATUS_CONNECTED);
 
                 // Start Second Thread - Fetching Version Information
                 frmMain.RadioToolThread = new System.ComponentModel.BackgroundWorker();
@@ -198,7 +194,7 @@ namespace RadioToolGUI
                 frmMain.RadioToolThread.DoWork += new System.ComponentModel.DoWorkEventHandler(t_RefreshDetails_DoWork);
                 frmMain.RadioToolThread.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(t_RefreshDetails_RunWorkerCompleted);
                 // set status bar
-                m_MainForm.updateTestingStatus("Fetching Information...");
+                m_MainForm.updateTestingStatus(GlobalReference.TESTING_STATUS_FETCHING_INFO);
                 GlobalReference.WriteConsole("Fetching Information...");
                 // The version fetch runs only after a successful connect, because it is started
                 // from this completion handler.
@@ -209,7 +205,7 @@ namespace RadioToolGUI
                 MessageBox.Show(Properties.Resources.msgbox_Connection_Error, 
                     "Connection Error", 
                     MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                m_MainForm.updateConnectionStatus("Disconnected");
+                m_MainForm.updateConnectionStatus(GlobalReference.CONNECTION_STATUS_DISCONNECTED);
                 m_btnConnect.Enabled = true;
             }
         }
@@ -232,7 +228,7 @@ namespace RadioToolGUI
                 GlobalReference.MyCurrentDevice.PhyVer,
                 GlobalReference.MyCurrentDevice.mac,
                 GlobalReference.MyCurrentDevice.HostDriverVer));
-            m_MainForm.updateTestingStatus("Idle");
+            m_MainForm.updateTestingStatus(GlobalReference.TESTING_STATUS_IDLE);
 
             // Settings stay locked while connected and are reopened in
             // t_Disconnect_RunWorkerCompleted.
@@ -261,12 +257,12 @@ namespace RadioToolGUI
             m_btnConnect.Enabled = true;
             m_btnConnect.Text = "Connect";
             GlobalReference.WriteConsole("Disconnected");
-            m_MainForm.updateConnectionStatus("Disconnected");
+            m_MainForm.updateConnectionStatus(GlobalReference.CONNECTION_STATUS_DISCONNECTED);
 
             iEnableConnectionParameter(true);
 
             // Clears the target device name that was set when connecting.
-            m_MainForm.updateTargetDevice("-");
+            m_MainForm.updateTargetDevice(GlobalReference.TARGET_DEVICE_NA);
         }
 
         private void iEnableConnectionParameter(bool en)
@@ -314,7 +310,7 @@ namespace RadioToolGUI
                 frmMain.RadioToolThread.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(t_Connect_RunWorkerCompleted);
 
                 GlobalReference.WriteConsole("Connecting...");
-                m_MainForm.updateConnectionStatus("Connecting...");
+                m_MainForm.updateConnectionStatus(GlobalReference.CONNECTION_STATUS_CONNECTING);
             }
             else
             {
@@ -322,7 +318,7 @@ namespace RadioToolGUI
                 frmMain.RadioToolThread.DoWork += new System.ComponentModel.DoWorkEventHandler(t_Disconnect_DoWork);
                 frmMain.RadioToolThread.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(t_Disconnect_RunWorkerCompleted);
                 GlobalReference.WriteConsole("Disconnecting...");
-                m_MainForm.updateConnectionStatus("Disconnecting...");
+                m_MainForm.updateConnectionStatus(GlobalReference.CONNECTION_STATUS_DISCONNECTING);
             }
 
             // This applies to whichever worker was created above and must be set before

@@ -295,32 +295,31 @@ namespace RadioToolGUI
                 }
                 StringBuilder sb = new StringBuilder();
                 sb.Append("0x" + BitConverter.ToString(Buffer, 0, 1));
-                // These cases mirror the CHIP_ID_* constants above.
                 switch (Buffer[0])
                 {
                     case 0:
-                        sb.Append(" (CC3120R)");
+                        sb.Append(" (" + CHIP_ID_0X00 + ")");
                         break;
                     case 1:
-                        sb.Append(" (CC3120F)");
+                        sb.Append(" (" + CHIP_ID_0X01 + ")");
                         break;
                     case 3:
-                        sb.Append(" (CC3120Z)");
+                        sb.Append(" (" + CHIP_ID_0X03 + ")");
                         break;
                     case 0x10:
-                        sb.Append(" (CC3220R)");
+                        sb.Append(" (" + CHIP_ID_0X10 + ")");
                         break;
                     case 0x11:
-                        sb.Append(" (CC3220F)");
+                        sb.Append(" (" + CHIP_ID_0X11 + ")");
                         break;
                     case 0x13:
-                        sb.Append(" (CC3220Z)");
+                        sb.Append(" (" + CHIP_ID_0X13 + ")");
                         break;
                     case 0x18:
-                        sb.Append(" (CC3220RS)");
+                        sb.Append(" (" + CHIP_ID_0X18 + ")");
                         break;
                     case 0x1B:
-                        sb.Append(" (CC3220ZS)");
+                        sb.Append(" (" + CHIP_ID_0X1B + ")");
                         break;
                     default:
                         sb.Append(" (Unknown)");

@@ -60,10 +60,10 @@ namespace RadioToolGUI
             m_TimeCounter = 0;
             m_duration = 0;
             //initialize lists
-            rateAmount = new ushort[20];
-            rssiAmount = new ushort[6];
-            ratePercentage = new float[20];
-            rssiPercentage = new float[6];
+            rateAmount = new ushort[SlGetRxStatResponse_t.SL_WLAN_NUM_OF_RATE_INDEXES];
+            rssiAmount = new ushort[SlGetRxStatResponse_t.SL_WLAN_SIZE_OF_RSSI_HISTOGRAM];
+            ratePercentage = new float[SlGetRxStatResponse_t.SL_WLAN_NUM_OF_RATE_INDEXES];
+            rssiPercentage = new float[SlGetRxStatResponse_t.SL_WLAN_SIZE_OF_RSSI_HISTOGRAM];
 
             // The four arrays must be allocated before this call. It indexes rateAmount by
             // ratePercentage.Length and rssiAmount by rssiPercentage.Length, so each pair must
@@ -182,10 +182,10 @@ namespace RadioToolGUI
                 m_txtElapseT.Text = (result.RxStats.GetTimeStamp - result.RxStats.StartTimeStamp).ToString();
                 // New arrays replace the fields rather than being written over, so any array
                 // reference handed out earlier keeps the previous values.
-                rateAmount = new ushort[20];
-                rssiAmount = new ushort[6];
-                ratePercentage = new float[20];
-                rssiPercentage = new float[6];
+                rateAmount = new ushort[SlGetRxStatResponse_t.SL_WLAN_NUM_OF_RATE_INDEXES];
+                rssiAmount = new ushort[SlGetRxStatResponse_t.SL_WLAN_SIZE_OF_RSSI_HISTOGRAM];
+                ratePercentage = new float[SlGetRxStatResponse_t.SL_WLAN_NUM_OF_RATE_INDEXES];
+                rssiPercentage = new float[SlGetRxStatResponse_t.SL_WLAN_SIZE_OF_RSSI_HISTOGRAM];
                 // Percentages are per valid packet. With 250 valid packets and 50 in a bin, the
                 // bin shows 20.00. With no valid packets the divider stays 1, so a bin shows its
                 // count times 100.
@@ -197,14 +197,14 @@ namespace RadioToolGUI
                 }
                 // The 20 rate bins follow the order the rate boxes are filled in: 1, 2, 5.5 and 11
                 // Mbps, then 6 to 54 Mbps, then MCS 0 to 7.
-                for (int i = 0; i < 20; i++)
+                for (int i = 0; i < SlGetRxStatResponse_t.SL_WLAN_NUM_OF_RATE_INDEXES; i++)
                 {
                     rateAmount[i] = result.RxStats.RateHistogram[i];
                     ratePercentage[i] = result.RxStats.RateHistogram[i] / (float)divider * 100;
                 }
                 // RSSI bin 0 feeds the box beside the "> -48dBm" caption and bin 5 the box beside
                 // "< -79dBm", matching the boxes from top to bottom.
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < SlGetRxStatResponse_t.SL_WLAN_SIZE_OF_RSSI_HISTOGRAM; i++)
                 {
                     rssiAmount[i] = result.RxStats.RssiHistogram[i];
                     rssiPercentage[i] = result.RxStats.RssiHistogram[i] / (float)divider * 100;
@@ -378,7 +378,7 @@ namespace RadioToolGUI
             m_btnStartRx.Text = Resources.txt_btnStartRx;
             m_lblCountDown.Text = "";
             GlobalReference.WriteConsole("Rx Testing Finished");
-            m_MainForm.updateTestingStatus("Idle");
+            m_MainForm.updateTestingStatus(GlobalReference.TESTING_STATUS_IDLE);
         }
         #endregion
         #region Event Handler
@@ -411,7 +411,7 @@ namespace RadioToolGUI
             }
             // The testing-state string decides what this button does. "Idle" starts reception, "Rx
             // Running" stops it, and any other state belongs to another test.
-            if (GlobalReference.getTestingState().Equals("Idle"))
+            if (GlobalReference.getTestingState().Equals(GlobalReference.TESTING_STATUS_IDLE))
             {
                 // The button stays disabled until the start result comes back. Its text changes to
                 // Stop below, and it must not stop a run whose start has not finished.
@@ -446,10 +446,10 @@ namespace RadioToolGUI
                 m_cboChannel.Enabled = false;
                 RxDoWorkArgs args = new RxDoWorkArgs(channel, m_duration);
                 GlobalReference.WriteConsole("Rx Testing Started");
-                m_MainForm.updateTestingStatus("Rx Running");
+                m_MainForm.updateTestingStatus(GlobalReference.TESTING_STATUS_RX_RUNNING);
                 frmMain.RadioToolThread.RunWorkerAsync(args);
             }
-            else if (GlobalReference.getTestingState().Equals("Rx Running"))
+            else if (GlobalReference.getTestingState().Equals(GlobalReference.TESTING_STATUS_RX_RUNNING))
             {
                 //stop timer
                 if (myTimer != null && myTimer.Enabled)
